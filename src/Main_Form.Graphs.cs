@@ -8,7 +8,7 @@ namespace EasyFILTER
    public partial class Main_Form
    {
       // The plot area inside pictureBox_Grafik, and the values at its edges: X_Min, X_Max, Y_Min, Y_Max.
-      private readonly Rectangle Graph_Area = new Rectangle(70, 40, 500, 430);
+      private Rectangle Graph_Area;
       private double[] Graph_Scale = new double[4];
 
       /// <summary>
@@ -17,6 +17,7 @@ namespace EasyFILTER
       private void Draw_Graph(double Range)
       {
          var Picture = new Bitmap(this.pictureBox_Grafik.Width, this.pictureBox_Grafik.Height);
+         this.Graph_Area = new Rectangle(70, 40, Picture.Width - 140, Picture.Height - 92);
          using (Graphics G = Graphics.FromImage(Picture))
          {
             G.Clear(Color.White);

@@ -28,6 +28,7 @@ namespace Audio_Filter_Calculator.Tests
          Module1.Sections = null;
          Module1.Fir_Coefficients = null;
          this.Form = new Main_Form();
+         this.Form.Show();
       }
 
       public T Get<T>(string Name) where T : Control

@@ -13,7 +13,6 @@ namespace Audio_Filter_Calculator.Tests
       {
          using (var Driver = new Form_Driver())
          {
-            Driver.Form.Show();
             Assert.True(Driver.Get<Button>("btn_Calculate").Enabled);
             Assert.True(Driver.Get<MenuStrip>("menuStrip1").Enabled);
             Assert.True(Driver.Get<TextBox>("tb_Order").Enabled);
@@ -29,7 +28,6 @@ namespace Audio_Filter_Calculator.Tests
       {
          using (var Driver = new Form_Driver())
          {
-            Driver.Form.Show();
             var Timer = (Timer)typeof(Main_Form).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Driver.Form);
             Application.DoEvents();
             Assert.True(Timer.Enabled);
