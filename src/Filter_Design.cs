@@ -21,7 +21,7 @@ namespace EasyFILTER
    /// </summary>
    public static class Filter_Design
    {
-      public static double Prewarp(double F, double Fs)
+      private static double Prewarp(double F, double Fs)
       {
          return 2.0 * Fs * Math.Tan(Math.PI * F / Fs);
       }

@@ -127,7 +127,7 @@ namespace EasyFILTER
          return Group.Controls.OfType<RadioButton>().First(Button => Button.Checked).Text;
       }
 
-      public static string Number_Text(double Value)
+      private static string Number_Text(double Value)
       {
          return Value.ToString(CultureInfo.InvariantCulture);
       }

@@ -9,7 +9,7 @@ namespace EasyFILTER
    {
       // The plot area inside pictureBox_Grafik, and the values at its edges: X_Min, X_Max, Y_Min, Y_Max.
       private Rectangle Graph_Area;
-      private double[] Graph_Scale = new double[4];
+      private double[] Graph_Scale;
 
       /// <summary>
       /// Draws the kept filter into pictureBox_Grafik as the checked Graphic Type says.

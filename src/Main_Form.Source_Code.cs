@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -38,11 +39,7 @@ namespace EasyFILTER
             double[] H = Module1.Fir_Coefficients;
             Text.AppendLine("#define FILTER_LENGTH " + H.Length);
             Text.AppendLine();
-            Text.AppendLine("static const double filter_h[FILTER_LENGTH] =");
-            Text.AppendLine("{");
-            Text.AppendLine(string.Join("," + Environment.NewLine, H.Select(Value => "   " + C_Number(Value))));
-            Text.AppendLine("};");
-            Text.AppendLine();
+            Append_Array(Text, "static const double filter_h[FILTER_LENGTH]", H.Select(C_Number));
             Text.AppendLine("double filter(double x)");
             Text.AppendLine("{");
             Text.AppendLine("   static double delay[FILTER_LENGTH];");
@@ -60,16 +57,8 @@ namespace EasyFILTER
          Text.AppendLine("#define FILTER_SECTIONS " + Module1.Sections.Length);
          Text.AppendLine();
          Text.AppendLine("/* Second-order sections, in order: y = (b0 + b1 z^-1 + b2 z^-2) / (1 + a1 z^-1 + a2 z^-2) x */");
-         Text.AppendLine("static const double filter_b[FILTER_SECTIONS][3] =");
-         Text.AppendLine("{");
-         Text.AppendLine(string.Join("," + Environment.NewLine, Module1.Sections.Select(C => "   { " + string.Join(", ", C.Take(3).Select(C_Number)) + " }")));
-         Text.AppendLine("};");
-         Text.AppendLine();
-         Text.AppendLine("static const double filter_a[FILTER_SECTIONS][2] =");
-         Text.AppendLine("{");
-         Text.AppendLine(string.Join("," + Environment.NewLine, Module1.Sections.Select(C => "   { " + string.Join(", ", C.Skip(3).Select(C_Number)) + " }")));
-         Text.AppendLine("};");
-         Text.AppendLine();
+         Append_Array(Text, "static const double filter_b[FILTER_SECTIONS][3]", Module1.Sections.Select(C => "{ " + string.Join(", ", C.Take(3).Select(C_Number)) + " }"));
+         Append_Array(Text, "static const double filter_a[FILTER_SECTIONS][2]", Module1.Sections.Select(C => "{ " + string.Join(", ", C.Skip(3).Select(C_Number)) + " }"));
          Text.AppendLine("double filter(double x)");
          Text.AppendLine("{");
          Text.AppendLine("   static double state[FILTER_SECTIONS][2];");
@@ -84,6 +73,15 @@ namespace EasyFILTER
          Text.AppendLine("   return x;");
          Text.AppendLine("}");
          return Text.ToString();
+      }
+
+      private static void Append_Array(StringBuilder Text, string Declaration, IEnumerable<string> Rows)
+      {
+         Text.AppendLine(Declaration + " =");
+         Text.AppendLine("{");
+         Text.AppendLine(string.Join("," + Environment.NewLine, Rows.Select(Row => "   " + Row)));
+         Text.AppendLine("};");
+         Text.AppendLine();
       }
 
       // Round-trip precision, '.' as the decimal point.
