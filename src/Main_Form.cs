@@ -1173,7 +1173,11 @@ namespace EasyFILTER
          this.rb_Filter_Model_Hilbert_Transformer.PerformClick();
          this.rb_Filter_Model_Raised_Cosine.PerformClick();
          this.rb_Freq_Phase_Magnitude.Checked = true;
-         int val2 = (int) (Convert.ToDouble(this.tb_Sample_Rate.Text) / Convert.ToDouble(this.tb_Freq_1_or_Center_Freq_or_Time_Constant.Text) * 4.0 + 1.0);
+         double Sample_Rate, Corner_Frequency;
+         // A cleared or unreadable box leaves the impulse length as it is; CALCULATE names the box.
+         if (!double.TryParse(this.tb_Sample_Rate.Text, out Sample_Rate) || !double.TryParse(this.tb_Freq_1_or_Center_Freq_or_Time_Constant.Text, out Corner_Frequency))
+            return;
+         int val2 = (int) (Sample_Rate / Corner_Frequency * 4.0 + 1.0);
          // An even length is bumped to the next odd number, so 54 becomes 55, the box's initial
          // value.
          if (val2 % 2 == 0)
@@ -1183,7 +1187,7 @@ namespace EasyFILTER
             val2 = 511;
          else if (val2 < 1)
             val2 = 1;
-         // This overwrites any length the user typed each time FIR is selected.
+         // This overwrites any length the user typed each time FIR is selected with both boxes read.
          this.tb_FIR_Impulse_Length.Text = Convert.ToString(val2);
       }
 
@@ -1227,12 +1231,12 @@ namespace EasyFILTER
       {
          // Hilbert uses none of the raised-cosine options. They are reset to Yes/No defaults
          // before being greyed out, so they come back in that state.
+         this.rb_Raised_Cosine_Response_Yes.PerformClick();
+         this.rb_Raised_Cosine_Compensation_No.PerformClick();
          this.tb_Raised_Cosine_Beta.Enabled = false;
          this.cb_Raised_Cosine_Hamming_Window.Enabled = false;
          this.gb_Raised_Cosine_Response.Enabled = false;
          this.gb_Raised_Cosine_Compensation.Enabled = false;
-         this.rb_Raised_Cosine_Response_Yes.PerformClick();
-         this.rb_Raised_Cosine_Compensation_No.PerformClick();
       }
 
       protected override void Dispose(bool disposing)

@@ -44,6 +44,18 @@ namespace Audio_Filter_Calculator.Tests
       }
 
       [Fact]
+      public void Switching_To_Fir_With_A_Cleared_Box_Leaves_The_Check_To_Calculate()
+      {
+         using (var Driver = new Form_Driver())
+         {
+            Driver.Get<TextBox>("tb_Sample_Rate").Text = "";
+            Driver.Calculate(new[] { "rb_Filter_FIR" });
+            Assert.Equal("55", Driver.Get<TextBox>("tb_FIR_Impulse_Length").Text);
+            Assert.StartsWith("Sample Rate", Assert.Single(Driver.Messages));
+         }
+      }
+
+      [Fact]
       public void Hilbert_Transformer_Shifts_By_90_Degrees()
       {
          using (var Driver = new Form_Driver())
