@@ -841,7 +841,7 @@ namespace EasyFILTER
 
       private void rb_Filter_Butterworth_CheckedChanged(object sender, EventArgs e)
       {
-         Module1.acc = false;
+         Module1.Resonator_Checked = false;
          this.gb_IIR_Filter_Type.Enabled = true;
          this.tb_Order.Enabled = true;
          this.lbl_Order.Enabled = true;
@@ -872,7 +872,7 @@ namespace EasyFILTER
 
       private void rb_Filter_Bessel_CheckedChanged(object sender, EventArgs e)
       {
-         Module1.acc = false;
+         Module1.Resonator_Checked = false;
          this.gb_IIR_Filter_Type.Enabled = true;
          this.tb_Order.Enabled = true;
          this.lbl_Order.Enabled = true;
@@ -901,7 +901,7 @@ namespace EasyFILTER
 
       private void rb_Filter_Chebyshev_CheckedChanged(object sender, EventArgs e)
       {
-         Module1.acc = false;
+         Module1.Resonator_Checked = false;
          this.gb_IIR_Filter_Type.Enabled = true;
          this.tb_Order.Enabled = true;
          this.lbl_Order.Enabled = true;
@@ -930,9 +930,9 @@ namespace EasyFILTER
 
       private void rb_Filter_Resonator_CheckedChanged(object sender, EventArgs e)
       {
-         // acc is true only for the Resonator model. The Bandpass and Bandstop handlers read it to
-         // choose between Center Frequency/Q Factor and two corner frequencies.
-         Module1.acc = true;
+         // Resonator_Checked is true only for the Resonator model. The Bandpass and Bandstop
+         // handlers read it to choose between Center Frequency/Q Factor and two corner frequencies.
+         Module1.Resonator_Checked = true;
          this.gb_IIR_Filter_Type.Enabled = true;
          this.gb_Corner_Freq_1.Enabled = true;
          this.gb_Corner_Freq_2.Enabled = true;
@@ -965,7 +965,7 @@ namespace EasyFILTER
       {
          // PI has no filter type and only one frequency input, so the type group and the second
          // box are disabled.
-         Module1.acc = false;
+         Module1.Resonator_Checked = false;
          this.gb_IIR_Filter_Type.Enabled = false;
          this.gb_Corner_Freq_1.Text = "Center Frequency";
          this.gb_Corner_Freq_2.Text = "Not Used";
@@ -996,10 +996,10 @@ namespace EasyFILTER
 
       private void rb_Filter_Type_Bandpass_CheckedChanged(object sender, EventArgs e)
       {
-         // The branch depends on acc, so the model handler must set acc before the Bandpass check
-         // changes.
+         // The branch depends on Resonator_Checked, so the model handler must set it before the
+         // Bandpass check changes.
          bool flag = true;
-         if (Module1.acc == flag)
+         if (Module1.Resonator_Checked == flag)
          {
             this.gb_Corner_Freq_1.Enabled = true;
             this.gb_Corner_Freq_2.Enabled = true;
@@ -1017,10 +1017,10 @@ namespace EasyFILTER
 
       private void rb_Filter_Type_Bandstop_CheckedChanged(object sender, EventArgs e)
       {
-         // The branch depends on acc, so the model handler must set acc before the Bandstop check
-         // changes.
+         // The branch depends on Resonator_Checked, so the model handler must set it before the
+         // Bandstop check changes.
          bool flag = true;
-         if (Module1.acc == flag)
+         if (Module1.Resonator_Checked == flag)
          {
             this.gb_Corner_Freq_1.Enabled = true;
             this.gb_Corner_Freq_2.Enabled = true;

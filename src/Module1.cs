@@ -11,7 +11,7 @@ namespace EasyFILTER
    public static class Module1
    {
       // True only while the Resonator model is checked.
-      public static bool acc;
+      public static bool Resonator_Checked;
       // Seconds of the trial used, capped at 300.0 by Tajmer_Funkcija.
       public static double adx;
       public static long Start_Time;
