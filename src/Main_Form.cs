@@ -104,10 +104,9 @@ namespace EasyFILTER
       private void DisposeComponents()
       {
          // components may be null if InitializeComponent has not run.
-         IContainer components = this.components;
-         if (components == null)
+         if (this.components == null)
             return;
-         components.Dispose();
+         this.components.Dispose();
       }
 
       /// <summary>
@@ -998,8 +997,7 @@ namespace EasyFILTER
       {
          // The branch depends on Resonator_Checked, so the model handler must set it before the
          // Bandpass check changes.
-         bool flag = true;
-         if (Module1.Resonator_Checked == flag)
+         if (Module1.Resonator_Checked)
          {
             this.gb_Corner_Freq_1.Enabled = true;
             this.gb_Corner_Freq_2.Enabled = true;
@@ -1019,8 +1017,7 @@ namespace EasyFILTER
       {
          // The branch depends on Resonator_Checked, so the model handler must set it before the
          // Bandstop check changes.
-         bool flag = true;
-         if (Module1.Resonator_Checked == flag)
+         if (Module1.Resonator_Checked)
          {
             this.gb_Corner_Freq_1.Enabled = true;
             this.gb_Corner_Freq_2.Enabled = true;
@@ -1131,9 +1128,8 @@ namespace EasyFILTER
 
       private void cb_Log_Graph_CheckedChanged(object sender, EventArgs e)
       {
-         bool flag = true;
          // The dB range box is only editable while the logarithmic graph option is checked.
-         if (this.cb_Logarithmic_Graph.Checked == flag)
+         if (this.cb_Logarithmic_Graph.Checked)
             this.tb_Log_Min.Enabled = true;
          else
             this.tb_Log_Min.Enabled = false;
