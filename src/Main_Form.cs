@@ -1173,18 +1173,18 @@ namespace EasyFILTER
          // A cleared or unreadable box leaves the impulse length as it is; CALCULATE names the box.
          if (!double.TryParse(this.tb_Sample_Rate.Text, out Sample_Rate) || !double.TryParse(this.tb_Freq_1_or_Center_Freq_or_Time_Constant.Text, out Corner_Frequency))
             return;
-         int val2 = (int) (Sample_Rate / Corner_Frequency * 4.0 + 1.0);
+         int Impulse_Length = (int) (Sample_Rate / Corner_Frequency * 4.0 + 1.0);
          // An even length is bumped to the next odd number, so 54 becomes 55, the box's initial
          // value.
-         if (val2 % 2 == 0)
-            val2 = val2 + 1;
+         if (Impulse_Length % 2 == 0)
+            Impulse_Length = Impulse_Length + 1;
          // The length is clamped to 1..511 after the odd fix, so both limits stay odd.
-         if (val2 > 511)
-            val2 = 511;
-         else if (val2 < 1)
-            val2 = 1;
+         if (Impulse_Length > 511)
+            Impulse_Length = 511;
+         else if (Impulse_Length < 1)
+            Impulse_Length = 1;
          // This overwrites any length the user typed each time FIR is selected with both boxes read.
-         this.tb_FIR_Impulse_Length.Text = Convert.ToString(val2);
+         this.tb_FIR_Impulse_Length.Text = Convert.ToString(Impulse_Length);
       }
 
       private void rb_Freq_Phase_Magnitude_CheckedChanged(object sender, EventArgs e)
