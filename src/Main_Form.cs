@@ -115,7 +115,7 @@ namespace EasyFILTER
       /// </summary>
       private void InitializeComponent()
       {
-         this.components = (IContainer)new System.ComponentModel.Container();
+         this.components = new System.ComponentModel.Container();
          System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(Main_Form));
          this.Menu_Exit = new ToolStripMenuItem();
          this.menuStrip1 = new MenuStrip();
@@ -218,8 +218,8 @@ namespace EasyFILTER
          this.Menu_File.DropDownItems.AddRange(new ToolStripItem[3]
          {
             this.Menu_Save_Source_Code,
-            (ToolStripItem) this.toolStripSeparator1,
-            (ToolStripItem) this.Menu_Exit
+            this.toolStripSeparator1,
+            this.Menu_Exit
          });
          this.Menu_File.Name = "Menu_File";
          this.Menu_File.Size = new Size(37, 20);
@@ -235,14 +235,14 @@ namespace EasyFILTER
          this.saveFileDialog1.Filter = "C-code Files | *.c";
          this.saveFileDialog1.InitialDirectory = ".\\Source Code\\";
          this.saveFileDialog1.Title = "Save a EasyFILTER Source Code File";
-         this.gb_IIR_Filter_Model.Controls.Add((Control)this.lbl_Chebyshev_Ripple_2);
-         this.gb_IIR_Filter_Model.Controls.Add((Control)this.rb_Filter_Model_Proportional_Integral);
-         this.gb_IIR_Filter_Model.Controls.Add((Control)this.lbl_Chebyshev_Ripple_1);
-         this.gb_IIR_Filter_Model.Controls.Add((Control)this.rb_Filter_Model_Resonator);
-         this.gb_IIR_Filter_Model.Controls.Add((Control)this.rb_Filter_Model_Chebyshev);
-         this.gb_IIR_Filter_Model.Controls.Add((Control)this.rb_Filter_Model_Bessel);
-         this.gb_IIR_Filter_Model.Controls.Add((Control)this.tb_Chebyshev_Ripple);
-         this.gb_IIR_Filter_Model.Controls.Add((Control)this.rb_Filter_Model_Butterworth);
+         this.gb_IIR_Filter_Model.Controls.Add(this.lbl_Chebyshev_Ripple_2);
+         this.gb_IIR_Filter_Model.Controls.Add(this.rb_Filter_Model_Proportional_Integral);
+         this.gb_IIR_Filter_Model.Controls.Add(this.lbl_Chebyshev_Ripple_1);
+         this.gb_IIR_Filter_Model.Controls.Add(this.rb_Filter_Model_Resonator);
+         this.gb_IIR_Filter_Model.Controls.Add(this.rb_Filter_Model_Chebyshev);
+         this.gb_IIR_Filter_Model.Controls.Add(this.rb_Filter_Model_Bessel);
+         this.gb_IIR_Filter_Model.Controls.Add(this.tb_Chebyshev_Ripple);
+         this.gb_IIR_Filter_Model.Controls.Add(this.rb_Filter_Model_Butterworth);
          this.gb_IIR_Filter_Model.Enabled = false;
          this.gb_IIR_Filter_Model.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
          this.gb_IIR_Filter_Model.Location = new Point(8, 158);
@@ -339,11 +339,11 @@ namespace EasyFILTER
          this.tb_Order.TextAlign = HorizontalAlignment.Center;
          this.tb_Order.TextChanged += new EventHandler(this.tb_Order_TextChanged);
          this.tb_Order.KeyPress += new KeyPressEventHandler(this.tb_Order_KeyPress);
-         this.gb_IIR_Filter_Type.Controls.Add((Control)this.rb_Filter_Type_Allpass);
-         this.gb_IIR_Filter_Type.Controls.Add((Control)this.rb_Filter_Type_Bandstop);
-         this.gb_IIR_Filter_Type.Controls.Add((Control)this.rb_Filter_Type_Bandpass);
-         this.gb_IIR_Filter_Type.Controls.Add((Control)this.rb_Filter_Type_Highpass);
-         this.gb_IIR_Filter_Type.Controls.Add((Control)this.rb_Filter_Type_Lowpass);
+         this.gb_IIR_Filter_Type.Controls.Add(this.rb_Filter_Type_Allpass);
+         this.gb_IIR_Filter_Type.Controls.Add(this.rb_Filter_Type_Bandstop);
+         this.gb_IIR_Filter_Type.Controls.Add(this.rb_Filter_Type_Bandpass);
+         this.gb_IIR_Filter_Type.Controls.Add(this.rb_Filter_Type_Highpass);
+         this.gb_IIR_Filter_Type.Controls.Add(this.rb_Filter_Type_Lowpass);
          this.gb_IIR_Filter_Type.Enabled = false;
          this.gb_IIR_Filter_Type.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
          this.gb_IIR_Filter_Type.Location = new Point(8, 78);
@@ -406,8 +406,8 @@ namespace EasyFILTER
          this.tb_Sample_Rate.TextAlign = HorizontalAlignment.Center;
          this.tb_Sample_Rate.TextChanged += new EventHandler(this.tb_Sample_Rate_TextChanged);
          this.tb_Sample_Rate.KeyPress += new KeyPressEventHandler(this.tb_Sample_Rate_KeyPress);
-         this.gb_Sample_Rate.Controls.Add((Control)this.lbl_Samples);
-         this.gb_Sample_Rate.Controls.Add((Control)this.tb_Sample_Rate);
+         this.gb_Sample_Rate.Controls.Add(this.lbl_Samples);
+         this.gb_Sample_Rate.Controls.Add(this.tb_Sample_Rate);
          this.gb_Sample_Rate.Enabled = false;
          this.gb_Sample_Rate.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
          this.gb_Sample_Rate.Location = new Point(183, 26);
@@ -424,8 +424,8 @@ namespace EasyFILTER
          this.lbl_Samples.TabIndex = 127;
          this.lbl_Samples.Text = "Samples/sec";
          this.lbl_Samples.TextAlign = ContentAlignment.TopCenter;
-         this.gb_Corner_Freq_1.Controls.Add((Control)this.lbl_Corner_Freq_1);
-         this.gb_Corner_Freq_1.Controls.Add((Control)this.tb_Freq_1_or_Center_Freq_or_Time_Constant);
+         this.gb_Corner_Freq_1.Controls.Add(this.lbl_Corner_Freq_1);
+         this.gb_Corner_Freq_1.Controls.Add(this.tb_Freq_1_or_Center_Freq_or_Time_Constant);
          this.gb_Corner_Freq_1.Enabled = false;
          this.gb_Corner_Freq_1.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
          this.gb_Corner_Freq_1.Location = new Point(183, 78);
@@ -453,8 +453,8 @@ namespace EasyFILTER
          this.tb_Freq_1_or_Center_Freq_or_Time_Constant.TextAlign = HorizontalAlignment.Center;
          this.tb_Freq_1_or_Center_Freq_or_Time_Constant.TextChanged += new EventHandler(this.tb_Freq_1_or_Center_Freq_TextChanged);
          this.tb_Freq_1_or_Center_Freq_or_Time_Constant.KeyPress += new KeyPressEventHandler(this.tb_Freq_1_or_Center_Freq_KeyPress);
-         this.gb_Corner_Freq_2.Controls.Add((Control)this.lbl_Corner_Freq_2);
-         this.gb_Corner_Freq_2.Controls.Add((Control)this.tb_Freq_2_or_Q_Factor);
+         this.gb_Corner_Freq_2.Controls.Add(this.lbl_Corner_Freq_2);
+         this.gb_Corner_Freq_2.Controls.Add(this.tb_Freq_2_or_Q_Factor);
          this.gb_Corner_Freq_2.Enabled = false;
          this.gb_Corner_Freq_2.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
          this.gb_Corner_Freq_2.Location = new Point(183, 135);
@@ -482,8 +482,8 @@ namespace EasyFILTER
          this.tb_Freq_2_or_Q_Factor.TextAlign = HorizontalAlignment.Center;
          this.tb_Freq_2_or_Q_Factor.TextChanged += new EventHandler(this.tb_Freq_2_or_Q_Factor_TextChanged);
          this.tb_Freq_2_or_Q_Factor.KeyPress += new KeyPressEventHandler(this.tb_Freq_2_or_Q_Factor_KeyPress);
-         this.gb_Order.Controls.Add((Control)this.lbl_Order);
-         this.gb_Order.Controls.Add((Control)this.tb_Order);
+         this.gb_Order.Controls.Add(this.lbl_Order);
+         this.gb_Order.Controls.Add(this.tb_Order);
          this.gb_Order.Enabled = false;
          this.gb_Order.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
          this.gb_Order.Location = new Point(183, 194);
@@ -572,7 +572,7 @@ namespace EasyFILTER
          this.tb_Log_Min.TextAlign = HorizontalAlignment.Center;
          this.tb_Log_Min.TextChanged += new EventHandler(this.tb_Log_Min_TextChanged);
          this.tb_Log_Min.KeyPress += new KeyPressEventHandler(this.tb_Log_Min_KeyPress);
-         this.gb_Calculate.Controls.Add((Control)this.btn_Calculate);
+         this.gb_Calculate.Controls.Add(this.btn_Calculate);
          this.gb_Calculate.Enabled = false;
          this.gb_Calculate.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
          this.gb_Calculate.Location = new Point(183, 246);
@@ -580,8 +580,8 @@ namespace EasyFILTER
          this.gb_Calculate.Size = new Size(169, 91);
          this.gb_Calculate.TabIndex = 144;
          this.gb_Calculate.TabStop = false;
-         this.gb_Filter.Controls.Add((Control)this.rb_Filter_FIR);
-         this.gb_Filter.Controls.Add((Control)this.rb_Filter_IIR);
+         this.gb_Filter.Controls.Add(this.rb_Filter_FIR);
+         this.gb_Filter.Controls.Add(this.rb_Filter_IIR);
          this.gb_Filter.Enabled = false;
          this.gb_Filter.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
          this.gb_Filter.Location = new Point(8, 26);
@@ -608,8 +608,8 @@ namespace EasyFILTER
          this.rb_Filter_IIR.Text = "IIR";
          this.rb_Filter_IIR.UseVisualStyleBackColor = true;
          this.rb_Filter_IIR.CheckedChanged += new EventHandler(this.rb_Filter_IIR_CheckedChanged);
-         this.gb_FIR_Filter_Model.Controls.Add((Control)this.rb_Filter_Model_Hilbert_Transformer);
-         this.gb_FIR_Filter_Model.Controls.Add((Control)this.rb_Filter_Model_Raised_Cosine);
+         this.gb_FIR_Filter_Model.Controls.Add(this.rb_Filter_Model_Hilbert_Transformer);
+         this.gb_FIR_Filter_Model.Controls.Add(this.rb_Filter_Model_Raised_Cosine);
          this.gb_FIR_Filter_Model.Enabled = false;
          this.gb_FIR_Filter_Model.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
          this.gb_FIR_Filter_Model.Location = new Point(8, 274);
@@ -636,13 +636,13 @@ namespace EasyFILTER
          this.rb_Filter_Model_Raised_Cosine.Text = "Raised Cosine";
          this.rb_Filter_Model_Raised_Cosine.UseVisualStyleBackColor = true;
          this.rb_Filter_Model_Raised_Cosine.CheckedChanged += new EventHandler(this.rb_Filter_Model_Raised_Cosine_CheckedChanged);
-         this.gb_FIR_Filter_Options.Controls.Add((Control)this.gb_Raised_Cosine_Compensation);
-         this.gb_FIR_Filter_Options.Controls.Add((Control)this.lbl_FIR_Impulse_Length);
-         this.gb_FIR_Filter_Options.Controls.Add((Control)this.gb_Raised_Cosine_Response);
-         this.gb_FIR_Filter_Options.Controls.Add((Control)this.tb_FIR_Impulse_Length);
-         this.gb_FIR_Filter_Options.Controls.Add((Control)this.lbl_Raised_Cosine_Beta);
-         this.gb_FIR_Filter_Options.Controls.Add((Control)this.tb_Raised_Cosine_Beta);
-         this.gb_FIR_Filter_Options.Controls.Add((Control)this.cb_Raised_Cosine_Hamming_Window);
+         this.gb_FIR_Filter_Options.Controls.Add(this.gb_Raised_Cosine_Compensation);
+         this.gb_FIR_Filter_Options.Controls.Add(this.lbl_FIR_Impulse_Length);
+         this.gb_FIR_Filter_Options.Controls.Add(this.gb_Raised_Cosine_Response);
+         this.gb_FIR_Filter_Options.Controls.Add(this.tb_FIR_Impulse_Length);
+         this.gb_FIR_Filter_Options.Controls.Add(this.lbl_Raised_Cosine_Beta);
+         this.gb_FIR_Filter_Options.Controls.Add(this.tb_Raised_Cosine_Beta);
+         this.gb_FIR_Filter_Options.Controls.Add(this.cb_Raised_Cosine_Hamming_Window);
          this.gb_FIR_Filter_Options.Enabled = false;
          this.gb_FIR_Filter_Options.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
          this.gb_FIR_Filter_Options.Location = new Point(8, 337);
@@ -651,8 +651,8 @@ namespace EasyFILTER
          this.gb_FIR_Filter_Options.TabIndex = 147;
          this.gb_FIR_Filter_Options.TabStop = false;
          this.gb_FIR_Filter_Options.Text = "FIR Filter Options";
-         this.gb_Raised_Cosine_Compensation.Controls.Add((Control)this.rb_Raised_Cosine_Compensation_No);
-         this.gb_Raised_Cosine_Compensation.Controls.Add((Control)this.rb_Raised_Cosine_Compensation_Yes);
+         this.gb_Raised_Cosine_Compensation.Controls.Add(this.rb_Raised_Cosine_Compensation_No);
+         this.gb_Raised_Cosine_Compensation.Controls.Add(this.rb_Raised_Cosine_Compensation_Yes);
          this.gb_Raised_Cosine_Compensation.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
          this.gb_Raised_Cosine_Compensation.Location = new Point(184, 67);
          this.gb_Raised_Cosine_Compensation.Name = "gb_Raised_Cosine_Compensation";
@@ -684,9 +684,9 @@ namespace EasyFILTER
          this.lbl_FIR_Impulse_Length.TabIndex = 129;
          this.lbl_FIR_Impulse_Length.Text = "Impulse Length (4×(samp.rate/cor.freq.)+1)";
          this.lbl_FIR_Impulse_Length.TextAlign = ContentAlignment.TopCenter;
-         this.gb_Raised_Cosine_Response.Controls.Add((Control)this.rb_Raised_Cosine_Response_No);
-         this.gb_Raised_Cosine_Response.Controls.Add((Control)this.rb_Raised_Cosine_Response_Sqrt);
-         this.gb_Raised_Cosine_Response.Controls.Add((Control)this.rb_Raised_Cosine_Response_Yes);
+         this.gb_Raised_Cosine_Response.Controls.Add(this.rb_Raised_Cosine_Response_No);
+         this.gb_Raised_Cosine_Response.Controls.Add(this.rb_Raised_Cosine_Response_Sqrt);
+         this.gb_Raised_Cosine_Response.Controls.Add(this.rb_Raised_Cosine_Response_Yes);
          this.gb_Raised_Cosine_Response.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
          this.gb_Raised_Cosine_Response.Location = new Point(11, 67);
          this.gb_Raised_Cosine_Response.Name = "gb_Raised_Cosine_Response";
@@ -755,13 +755,13 @@ namespace EasyFILTER
          this.cb_Raised_Cosine_Hamming_Window.TabIndex = 20;
          this.cb_Raised_Cosine_Hamming_Window.Text = "Hamming window";
          this.cb_Raised_Cosine_Hamming_Window.UseVisualStyleBackColor = false;
-         this.gb_Graphic_Type.Controls.Add((Control)this.lbl_Log_Min);
-         this.gb_Graphic_Type.Controls.Add((Control)this.rb_Freq_Phase_Magnitude);
-         this.gb_Graphic_Type.Controls.Add((Control)this.tb_Log_Min);
-         this.gb_Graphic_Type.Controls.Add((Control)this.rb_Freq_Locus);
-         this.gb_Graphic_Type.Controls.Add((Control)this.cb_Logarithmic_Graph);
-         this.gb_Graphic_Type.Controls.Add((Control)this.rb_Impulse);
-         this.gb_Graphic_Type.Controls.Add((Control)this.rb_Step);
+         this.gb_Graphic_Type.Controls.Add(this.lbl_Log_Min);
+         this.gb_Graphic_Type.Controls.Add(this.rb_Freq_Phase_Magnitude);
+         this.gb_Graphic_Type.Controls.Add(this.tb_Log_Min);
+         this.gb_Graphic_Type.Controls.Add(this.rb_Freq_Locus);
+         this.gb_Graphic_Type.Controls.Add(this.cb_Logarithmic_Graph);
+         this.gb_Graphic_Type.Controls.Add(this.rb_Impulse);
+         this.gb_Graphic_Type.Controls.Add(this.rb_Step);
          this.gb_Graphic_Type.Enabled = false;
          this.gb_Graphic_Type.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
          this.gb_Graphic_Type.Location = new Point(8, 461);
@@ -785,20 +785,20 @@ namespace EasyFILTER
          this.AutoScaleMode = AutoScaleMode.Font;
          this.BackColor = SystemColors.ControlDark;
          this.ClientSize = new Size(1008, 561);
-         this.Controls.Add((Control)this.textBox1);
-         this.Controls.Add((Control)this.gb_Graphic_Type);
-         this.Controls.Add((Control)this.gb_FIR_Filter_Options);
-         this.Controls.Add((Control)this.gb_FIR_Filter_Model);
-         this.Controls.Add((Control)this.gb_Filter);
-         this.Controls.Add((Control)this.gb_Order);
-         this.Controls.Add((Control)this.gb_Calculate);
-         this.Controls.Add((Control)this.pictureBox_Grafik);
-         this.Controls.Add((Control)this.gb_Corner_Freq_2);
-         this.Controls.Add((Control)this.gb_Corner_Freq_1);
-         this.Controls.Add((Control)this.gb_Sample_Rate);
-         this.Controls.Add((Control)this.gb_IIR_Filter_Type);
-         this.Controls.Add((Control)this.gb_IIR_Filter_Model);
-         this.Controls.Add((Control)this.menuStrip1);
+         this.Controls.Add(this.textBox1);
+         this.Controls.Add(this.gb_Graphic_Type);
+         this.Controls.Add(this.gb_FIR_Filter_Options);
+         this.Controls.Add(this.gb_FIR_Filter_Model);
+         this.Controls.Add(this.gb_Filter);
+         this.Controls.Add(this.gb_Order);
+         this.Controls.Add(this.gb_Calculate);
+         this.Controls.Add(this.pictureBox_Grafik);
+         this.Controls.Add(this.gb_Corner_Freq_2);
+         this.Controls.Add(this.gb_Corner_Freq_1);
+         this.Controls.Add(this.gb_Sample_Rate);
+         this.Controls.Add(this.gb_IIR_Filter_Type);
+         this.Controls.Add(this.gb_IIR_Filter_Model);
+         this.Controls.Add(this.menuStrip1);
          this.FormBorderStyle = FormBorderStyle.FixedSingle;
          this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
          this.MaximizeBox = false;
